@@ -33,10 +33,10 @@ namespace SmartCabinet
         private FormWindowState _windowState;
         /// <summary>
         /// A relative path such as this resolves against the process's current working directory,
-        /// not the executable's folder.
+        /// not the executable's folder. Path.Combine gives the platform's separator.
         /// </summary>
-        private string _filePath = @"Data\FileLibrary.xml";
-        private string _cabinetPath = @"Data\CabinetLibrary.xml";
+        private string _filePath = System.IO.Path.Combine("Data", "FileLibrary.xml");
+        private string _cabinetPath = System.IO.Path.Combine("Data", "CabinetLibrary.xml");
 
         #endregion
 

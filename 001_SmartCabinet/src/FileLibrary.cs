@@ -6,7 +6,6 @@ using System.ComponentModel;
 
 using System.Windows.Forms;
 
-using SmartCabinetGrid;
 
 using XMLManagers;
 

@@ -44,6 +44,7 @@ namespace SmartCabinet
             _search.Description = "検索結果はここに格納される。検索結果は保存されない。";
 
             _FileDataGridView.RowsAdded += _FileDataGridView_RowsAdded;
+            _FileDataGridView.CellFormatting += _FileDataGridView_CellFormatting;
 
             Initialize();
         }
@@ -431,6 +432,9 @@ namespace SmartCabinet
                     _current.ScrollingRowIndex = _FileDataGridView.FirstDisplayedScrollingRowIndex;
                 ReflectSelectedIndices();
                 _current = files;
+                // Mono never raises RowContextMenuStripNeeded, so the grid itself carries the
+                // rows' menu once it shows a cabinet.
+                _FileDataGridView.ContextMenuStrip = _FilesContextMenuStrip;
                 // The grid is unbound while the table is cleared and refilled, and bound again
                 // afterwards.
                 _FileDataGridView.DataSource = null;
@@ -1027,6 +1031,20 @@ namespace SmartCabinet
             for (int i = 0; i < e.RowCount; i++)
             {
                 UpdataRowColor(e.RowIndex + i);
+            }
+        }
+
+        /// <summary>
+        /// The icon column holds an Icon, or nothing for a file without one; the image cell
+        /// paints an Image, so it is given the icon's bitmap.
+        /// </summary>
+        private void _FileDataGridView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.ColumnIndex == _IconColumn.Index)
+            {
+                System.Drawing.Icon icon = e.Value as System.Drawing.Icon;
+                e.Value = icon != null ? icon.ToBitmap() : null;
+                e.FormattingApplied = true;
             }
         }
 

@@ -17,6 +17,11 @@ namespace SmartCabinet
 			set { _extension = value; }
 		}
 
+		// XMLManager loads Config.Programs through this constructor.
+		public RunFileLinq()
+		{
+		}
+
 		public RunFileLinq(string extension, string path)
 		{
 			_extension = extension;

@@ -4,7 +4,6 @@ using System.IO;
 using System.Xml;
 
 using XMLManagers;
-using SmartCabinetGrid;
 
 namespace SmartCabinet
 {

@@ -98,10 +98,10 @@ namespace XMLManagers
             {
                 // A missing channel defaults to 255, e.g. a node with only Alpha gives white with
                 // that alpha.
-                byte a = (byte)manager.LoadData(typeof(byte), node[A], 255);
-                byte r = (byte)manager.LoadData(typeof(byte), node[R], 255);
-                byte g = (byte)manager.LoadData(typeof(byte), node[G], 255);
-                byte b = (byte)manager.LoadData(typeof(byte), node[B], 255);
+                byte a = (byte)manager.LoadData(typeof(byte), node[A], (byte)255);
+                byte r = (byte)manager.LoadData(typeof(byte), node[R], (byte)255);
+                byte g = (byte)manager.LoadData(typeof(byte), node[G], (byte)255);
+                byte b = (byte)manager.LoadData(typeof(byte), node[B], (byte)255);
                 return Color.FromArgb(a, r, g, b);
             }
             catch
