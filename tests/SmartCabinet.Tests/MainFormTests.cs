@@ -1,0 +1,352 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml;
+using Xunit;
+
+namespace SmartCabinet.Tests
+{
+    /// <summary>One test a job, through a real MainForm shown under Xvfb.</summary>
+    public class MainFormTests
+    {
+        [Fact]
+        public void StartBuildsTheTreeAndAnEmptyLibraryWithoutConfig()
+        {
+            using (var h = new Host())
+            {
+                h.Open();
+                Assert.Equal(new[] { "キャビネット", "検索結果" }, h.Tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal(0, h.Library.Count);
+            }
+        }
+
+        [Fact]
+        public void AddedFilesAndFolderTreesShowInTheLibrary()
+        {
+            using (var h = new Host().WithConfig())
+            {
+                var f = h.Open();
+                h.NewFile(@"docs/a.txt");
+                h.NewFile(@"docs/sub/b.pdf");
+                R.Call(f, "AddFiles", new[] { Path.Combine(h.Temp, "docs"), h.NewFile("c.txt") }, false);
+                R.Get<Button>(f, "_LibraryButton").PerformClick();
+                Assert.Equal(new[] { "a", "b", "c" }, h.Column("_DisplayNameColumn").OrderBy(x => x));
+                Assert.Equal(3, h.Library.Count);
+            }
+        }
+
+        [Fact]
+        public void CabinetsAndListsAreCreatedRenamedMovedAndDeleted()
+        {
+            using (var h = new Host().WithConfig())
+            {
+                var f = h.Open();
+                h.Select(h.Cabinet);
+                R.Click(f, "_NewCabinetToolStripMenuItem");
+                var folder = (ListFolder)h.Cabinet.Children.Single();
+                Assert.Equal("新しいキャビネット", folder.DisplayName);
+                h.Select(folder);
+                R.Click(f, "_NewListToolStripMenuItem");
+                Assert.Equal("新しいファイルリスト", folder.Children.Single().DisplayName);
+                Assert.Same(folder.Node, folder.Children[0].Node.Parent);
+                h.Select(h.Cabinet);
+                R.Click(f, "_NewListToolStripMenuItem");
+                var list = h.Cabinet.Children[1];
+
+                R.Call(f, "_CabinetTreeView_AfterLabelEdit", h.Tree, new NodeLabelEditEventArgs(list.Node, "論文"));
+                Assert.Equal("論文", list.DisplayName);
+                Assert.Equal("論文", list.Node.Text);
+                var empty = new NodeLabelEditEventArgs(list.Node, "");
+                list.Node.BeginEdit();
+                R.Call(f, "_CabinetTreeView_AfterLabelEdit", h.Tree, empty);
+                Assert.True(empty.CancelEdit);
+                Assert.Equal("論文", list.DisplayName);
+
+                h.Select(list);
+                R.Click(f, "_UpCabinetToolStripMenuItem");
+                Assert.Equal(new[] { list, folder }, h.Cabinet.Children);
+                Assert.Same(list.Node, h.Cabinet.Node.Nodes[0]);
+                R.Click(f, "_DownCabinetToolStripMenuItem");
+                Assert.Equal(new[] { folder, list }, h.Cabinet.Children);
+                Assert.Same(list.Node, h.Cabinet.Node.Nodes[1]);
+
+                R.Click(f, "_DeleteCabinetToolStripMenuItem");
+                Assert.Equal(new[] { folder }, h.Cabinet.Children);
+                Assert.Equal(new[] { folder.Node }, h.Cabinet.Node.Nodes.Cast<TreeNode>());
+            }
+        }
+
+        [Fact]
+        public void SelectedFilesAreRegisteredThroughTheListsMenuItem()
+        {
+            using (var h = new Host().WithConfig())
+            {
+                var f = h.Open();
+                var a = h.Add("a.txt");
+                var b = h.Add("b.txt");
+                var list = h.NewList(h.Cabinet, "L");
+                R.Get<Button>(f, "_LibraryButton").PerformClick();
+                h.Grid.SelectAll();
+
+                var registration = R.Get<ToolStripMenuItem>(f, "_RegistrationFileTtoolStripMenuItem");
+                var rowMenu = R.Get<ContextMenuStrip>(f, "_FilesContextMenuStrip");
+                Assert.Same(rowMenu, h.Grid.ContextMenuStrip);
+                Assert.Contains(registration, rowMenu.Items.Cast<ToolStripItem>());
+                Assert.Contains(h.Cabinet.Menu, registration.DropDownItems.Cast<ToolStripItem>());
+                Assert.Contains(list.Menu, h.Cabinet.Menu.DropDownItems.Cast<ToolStripItem>());
+                list.Menu.PerformClick();
+                Assert.Equal(new[] { a, b }, list.OrderBy(x => x.DisplayName));
+            }
+        }
+
+        [Fact]
+        public void DeletedFileLeavesTheListAndEliminatedFileLeavesEveryList()
+        {
+            using (var h = new Host().WithConfig())
+            {
+                var f = h.Open();
+                var a = h.Add("a.txt");
+                var b = h.Add("b.txt");
+                var list = h.NewList(h.Cabinet, "L", a, b);
+                var other = h.NewList(h.Cabinet, "M", b);
+                h.Select(list);
+                h.Grid.ClearSelection();
+                h.Row(a).Selected = true;
+                R.Call(f, "_FileDataGridView_KeyDown", h.Grid, new KeyEventArgs(Keys.Delete));
+                Assert.Equal(new[] { b }, list);
+                Assert.Equal(new[] { "b" }, h.Column("_DisplayNameColumn"));
+                Assert.Equal(new[] { "1" }, h.Column("_IndexColumn"));
+                Assert.Equal(2, h.Library.Count);
+
+                h.Library.RemoveFile(b);
+                Assert.Empty(list);
+                Assert.Empty(other);
+                Assert.Null(h.Library[b.AccessKey]);
+            }
+        }
+
+        [Fact]
+        public void PropertiesEditedInPropertyFormShowInTheRow()
+        {
+            using (var h = new Host().WithConfig())
+            {
+                var f = h.Open();
+                var a = h.Add("a.txt");
+                R.Get<Button>(f, "_LibraryButton").PerformClick();
+                R.WithDialog<PropertyForm>(p =>
+                {
+                    R.Get<TextBox>(p, "_DisplayNameTextBox").Text = "Renamed";
+                    R.Get<TextBox>(p, "_AuthorTextBox").Text = "Yamada";
+                    R.WithDialog<ListConfigForm>(l => AddItems(l, "red blue red"), () => R.Call(p, "_TagLinkLabel_LinkClicked", null, null));
+                    R.WithDialog<ListConfigForm>(l => AddItems(l, "xml"), () => R.Call(p, "_KeywordLinkLabel_LinkClicked", null, null));
+                    R.Get<Button>(p, "_OKButton").PerformClick();
+                }, () => R.Call(f, "EditProperty", 0));
+
+                Assert.Equal(new[] { "Renamed" }, h.Column("_DisplayNameColumn"));
+                Assert.Equal(new[] { "Yamada" }, h.Column("_AuthorColumn"));
+                Assert.Equal(new[] { "red, blue" }, h.Column("_TagColumn"));
+                Assert.Equal(new[] { "xml" }, h.Column("_KeywordColumn"));
+                Assert.Equal(new[] { "red", "blue" }, a.Tag);
+            }
+        }
+
+        static void AddItems(ListConfigForm form, string text)
+        {
+            R.Get<TextBox>(form, "_AddTextBox").Text = text;
+            R.Get<Button>(form, "_AddButton").PerformClick();
+            R.Get<Button>(form, "_OKButton").PerformClick();
+        }
+
+        [Fact]
+        public void FilesOpenWithTheirProgramAndMissingFilesAreFound()
+        {
+            using (var h = new Host().WithConfig())
+            {
+                var f = h.Open();
+                var a = h.Add("a.txt");
+                var gone = h.Add("gone.txt");
+                File.Delete(gone.Path);
+                string log = Path.Combine(h.Temp, "opened.log");
+                string program = h.NewFile("viewer.sh");
+                File.WriteAllText(program, "#!/bin/sh\necho \"$1\" > '" + log + "'\n");
+                Process.Start("chmod", "+x " + program).WaitForExit();
+                R.Get<List<RunFileLinq>>(h.Config, "Programs").Add(new RunFileLinq(".txt", program));
+
+                R.Call(f, "OpenFile", a);
+                for (int i = 0; i < 100 && !(File.Exists(log) && new FileInfo(log).Length > 0); i++) Thread.Sleep(100);
+                Assert.Equal(a.Path, File.ReadAllText(log).Trim());
+
+                R.Click(f, "_UndefinedToolStripMenuItem");
+                var found = (FileList)h.Search.Children.Last();
+                Assert.Equal(new[] { gone }, found);
+                Assert.Same(found.Node, h.Tree.SelectedNode);
+            }
+        }
+
+        [Fact]
+        public void EachSearcherPutsItsMatchesUnderSearchResults()
+        {
+            using (var h = new Host().WithConfig())
+            {
+                var f = h.Open();
+                var a = h.Add("alpha.txt");
+                a.Tag.Add("red");
+                a.Keyword.Add("xml");
+                a.Author = "Sato";
+                a.Title = "On Cabinets";
+                var b = h.Add("beta.txt");
+                h.NewList(h.Cabinet, "L", a, b);
+                // Tag, keyword, author, title and name, in the order MainForm registers the searchers.
+                var terms = new[] { "red", "xml", "sato", "cabinet", "alpha" };
+                foreach (var term in terms)
+                {
+                    int method = Array.IndexOf(terms, term);
+                    R.WithDialog<SearchForm>(s =>
+                    {
+                        R.Get<ComboBox>(s, "_SearchMethodComboBox").SelectedIndex = method;
+                        R.Get<TextBox>(s, "_SearchTextBox").Text = term;
+                        R.Get<Button>(s, "_SearchButton").PerformClick();
+                    }, () => R.Click(f, "_FindToolStripMenuItem"));
+                    var result = (FileList)h.Search.Children.Last();
+                    Assert.Equal(new[] { a }, result);
+                    Assert.Same(result.Node, h.Tree.SelectedNode);
+                }
+                Assert.Equal(terms.Length, h.Search.Children.Count);
+            }
+        }
+
+        [Fact]
+        public void OptionsReachTheConfigAndAreApplied()
+        {
+            using (var h = new Host().WithConfig())
+            {
+                var f = h.Open();
+                R.WithDialog<OptionForm>(o =>
+                {
+                    var columns = R.Get<CheckedListBox>(o, "_VisibleCheckedListBox");
+                    var names = columns.Items.Cast<object>().Select(x => x.ToString()).ToList();
+                    columns.SetItemChecked(names.IndexOf("タグ"), false);
+                    columns.SelectedIndex = names.IndexOf("名前");
+                    R.Get<Button>(o, "_DownButton").PerformClick();
+                    // Mono's DataGridView does not place columns by DisplayIndex as .NET does, so the
+                    // order is checked where the dialog hands it over.
+                    Assert.True(o.DisplayInfo.Tag.Index < o.DisplayInfo.DisplayName.Index);
+                    R.Get<RadioButton>(o, "_PropertyRadioButton").Checked = true;
+                    R.Get<NumericUpDown>(o, "_ScrollNumericUpDown").Value = 55;
+                    R.Get<DataGridView>(o, "_ProgramDataGridView").Rows.Add(".pdf", "/usr/bin/viewer");
+                    R.Get<TextBox>(o, "_UserDef1NameTextBox").Text = "分類";
+                    R.Get<Button>(o, "_OKButton").PerformClick();
+                }, () => R.Click(f, "_OptionToolStripMenuItem"));
+
+                var config = h.Config;
+                Assert.Equal(SmartCabinet.Action.Edit, R.Get<SmartCabinet.Action>(config, "DoubleClickAction"));
+                Assert.Equal(55, R.Get<int>(config, "ScrollSensitivity"));
+                var program = R.Get<List<RunFileLinq>>(config, "Programs").Single();
+                Assert.Equal(".pdf", program.Extension);
+                Assert.Equal("/usr/bin/viewer", program.Path);
+                Assert.Equal("分類", R.Get<string>(config, "UserDef1DisplayName"));
+                var tag = R.Get<DataGridViewColumn>(f, "_TagColumn");
+                Assert.False(tag.Visible);
+                Assert.Equal("分類", R.Get<DataGridViewColumn>(f, "_UserDef1Column").HeaderText);
+                Assert.Contains("<ScrollSensitivity>55</ScrollSensitivity>", File.ReadAllText(h.ConfigPath));
+            }
+        }
+
+        [Fact]
+        public void SyncModeListGainsTheFilesOfItsFolder()
+        {
+            using (var h = new Host().WithConfig())
+            {
+                var f = h.Open();
+                h.NewFile("sync/one.txt");
+                h.NewFile("sync/two.txt");
+                h.NewFile("sync/deep/three.txt");
+                var list = h.NewList(h.Cabinet, "S");
+                h.Select(list);
+                R.Get<CheckBox>(f, "_UseSynchroCheckBox").Checked = true;
+                R.Get<TextBox>(f, "_SynchroPathTextBox").Text = Path.Combine(h.Temp, "sync");
+                R.Click(f, "_SynchroToolStripMenuItem");
+                Assert.Equal(new[] { "one", "two" }, list.Select(x => x.DisplayName).OrderBy(x => x));
+                Assert.Equal(new[] { "one", "two" }, h.Column("_DisplayNameColumn").OrderBy(x => x));
+                Assert.Equal(2, h.Library.Count);
+            }
+        }
+
+        [Fact]
+        public void ExitSavesAndANewStartRestoresEverything()
+        {
+            // The default data paths, Data/ beside Config.xml, are what a first start uses.
+            using (var h = new Host())
+            {
+                var f = h.Open();
+                var a = h.Add("a.txt");
+                var b = h.Add("b.txt");
+                var outer = new ListFolder(h.Library) { DisplayName = "F" };
+                h.Cabinet.AddChild(outer);
+                var inner = new ListFolder(h.Library) { DisplayName = "G" };
+                outer.AddChild(inner);
+                h.NewList(inner, "L", b, a);
+                h.NewList(h.Cabinet, "M", a);
+                R.Get<List<RunFileLinq>>(h.Config, "Programs").Add(new RunFileLinq(".txt", "/bin/cat"));
+                f.Size = new Size(640, 480);
+                f.Close();
+
+                h.Open();
+                Assert.Equal(new Size(640, 480), h.Form.Size);
+                Assert.Equal("/bin/cat", R.Get<List<RunFileLinq>>(h.Config, "Programs").Single().Path);
+                Assert.Equal(new[] { "a", "b" }, h.Library.Select(x => x.DisplayName).OrderBy(x => x));
+                var f2 = (ListFolder)h.Cabinet.Children[0];
+                var g2 = (ListFolder)f2.Children.Single();
+                var l2 = (FileList)g2.Children.Single();
+                Assert.Equal(new[] { "F", "G", "L" }, new[] { f2.DisplayName, g2.DisplayName, l2.DisplayName });
+                Assert.Equal(new[] { "b", "a" }, l2.Select(x => x.DisplayName));
+                Assert.Same(h.Library[l2[0].AccessKey], l2[0]);
+                Assert.Equal(new[] { "a" }, ((FileList)h.Cabinet.Children[1]).Select(x => x.DisplayName));
+            }
+        }
+
+        [Fact]
+        public void OldDataWithoutVersionIsConvertedWhenOpened()
+        {
+            using (var h = new Host())
+            {
+                File.WriteAllText(h.ConfigPath, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><XMLManager><SmartCabinet>"
+                    + "<ScrollSensitivity>42</ScrollSensitivity><FileDataPath>" + h.FileData + "</FileDataPath>"
+                    + "<CabinetDataPath>" + h.CabinetData + "</CabinetDataPath></SmartCabinet></XMLManager>");
+                File.WriteAllText(h.FileData, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><XMLManager><Library><Item><Key>k1</Key>"
+                    + "<Value><Path>" + h.NewFile("old.txt") + "</Path><AccessKey>k1</AccessKey><DisplayName>old</DisplayName></Value>"
+                    + "</Item></Library></XMLManager>");
+
+                h.Open();
+                Assert.Equal(42, R.Get<int>(h.Config, "ScrollSensitivity"));
+                Assert.Equal("old", h.Library["k1"].DisplayName);
+                Assert.True(File.Exists(h.ConfigPath + ".ver0.old"));
+                Assert.True(File.Exists(h.FileData + ".ver0.old"));
+                var doc = new XmlDocument();
+                doc.Load(h.FileData);
+                Assert.Equal("1.0", doc.DocumentElement.GetAttribute("version"));
+            }
+        }
+
+        [Fact]
+        public void VersionDialogShowsTheProductName()
+        {
+            using (var h = new Host().WithConfig())
+            {
+                var f = h.Open();
+                string name = null;
+                R.WithDialog<_VersionInfoForm>(v =>
+                {
+                    name = R.Get<Label>(v, "_NameLabel").Text;
+                    R.Get<Button>(v, "_OKButton").PerformClick();
+                }, () => R.Click(f, "_VersionInfoToolStripMenuItem"));
+                Assert.Equal(Application.ProductName, name);
+            }
+        }
+    }
+}
