@@ -103,7 +103,7 @@ namespace SmartCabinet.Tests
             root.RemoveChild(first);
             Assert.Empty(root.Children);
             Assert.Null(first.Parent);
-            Assert.Equal(0, root.Node.Nodes.Count);
+            Assert.Empty(root.Node.Nodes);
         }
 
         [Fact]
