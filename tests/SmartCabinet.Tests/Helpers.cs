@@ -25,11 +25,6 @@ namespace SmartCabinet.Tests
             return (T)(f != null ? f.GetValue(o) : t.GetProperty(name, All).GetValue(o, null));
         }
 
-        public static void Set(object o, string name, object value)
-        {
-            o.GetType().GetProperty(name, All).SetValue(o, value, null);
-        }
-
         public static object Call(object o, string name, params object[] args)
         {
             var m = o.GetType().GetMethods(All).First(x => x.Name == name && x.GetParameters().Length == args.Length
