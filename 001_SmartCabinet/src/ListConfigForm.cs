@@ -38,7 +38,6 @@ namespace SmartCabinet
 		{
 			var label = new Label();
 			var linkLabel = new LinkLabel();
-			var link = new LinkLabel.Link();
 
 			label.Text = s;
 			label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -47,7 +46,7 @@ namespace SmartCabinet
 			linkLabel.Text = "削除(&D)";
 			linkLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			linkLabel.Dock = DockStyle.Fill;
-			linkLabel.Links.Add(link);
+			var link = linkLabel.Links.Add(0, linkLabel.Text.Length);
 			linkLabel.LinkClicked += new LinkLabelLinkClickedEventHandler(link_LinkClicked);
 
 			// The entry text is the key used to remove it, which works because CheckString keeps

@@ -399,7 +399,8 @@ namespace SmartCabinet
             else
             {
                 // The first configured program whose extension rule matches opens the file. With
-                // no match, the shell's default program for that file type is used.
+                // no match, the desktop's default program for that file type is used: the shell's
+                // on Windows, xdg-open elsewhere.
                 foreach (RunFileLinq program in _config.Programs)
                 {
                     if (program.Match(System.IO.Path.GetExtension(file.Path)))
@@ -408,7 +409,10 @@ namespace SmartCabinet
                         return;
                     }
                 }
-                System.Diagnostics.Process.Start(file.Path);
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    System.Diagnostics.Process.Start("xdg-open", "\"" + file.Path + "\"");
+                else
+                    System.Diagnostics.Process.Start(file.Path);
             }
         }
 
@@ -1036,10 +1040,12 @@ namespace SmartCabinet
 
         /// <summary>
         /// The icon column holds an Icon, or nothing for a file without one; the image cell
-        /// paints an Image, so it is given the icon's bitmap.
+        /// paints an Image, so it is given the icon's bitmap. Every cell also takes its file's
+        /// DisplayColor here, since a row's own style is lost when the grid is bound or sorted.
         /// </summary>
         private void _FileDataGridView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
+            e.CellStyle.BackColor = ((FileObject)_FileDataGridView[_SourceColumn.Name, e.RowIndex].Value).DisplayColor;
             if (e.ColumnIndex == _IconColumn.Index)
             {
                 System.Drawing.Icon icon = e.Value as System.Drawing.Icon;
@@ -1223,9 +1229,9 @@ namespace SmartCabinet
                 e.Effect = DragDropEffects.None;
             }
 
-            // The hover node's colour records the outcome: ADDITION for copy, MOVE for a sibling
-            // reorder. When the pointer leaves a node, that node gets back its selected or normal
-            // colour.
+            // The hover node's colour records the outcome: ADDITION for copy or for a move into
+            // a folder, MOVE for a sibling reorder (a right drag). When the pointer leaves a node,
+            // that node gets back its selected or normal colour.
             if (_drag != node)
             {
                 if (_drag != null)
@@ -1247,7 +1253,7 @@ namespace SmartCabinet
                             _drag.BackColor = Const.ADDITION;
                             break;
                         case DragDropEffects.Move:
-                            _drag.BackColor = Const.MOVE;
+                            _drag.BackColor = (e.KeyState & 2) == 2 ? Const.MOVE : Const.ADDITION;
                             break;
                     }
                 }

@@ -75,6 +75,15 @@ namespace SmartCabinet.Tests
                 Assert.Equal(new[] { folder, list }, h.Cabinet.Children);
                 Assert.Same(list.Node, h.Cabinet.Node.Nodes[1]);
 
+                // A left drag of the list onto the cabinet puts the list inside it.
+                var at = h.Tree.PointToScreen(new Point(folder.Node.Bounds.X + 4, folder.Node.Bounds.Y + folder.Node.Bounds.Height / 2));
+                var drag = new DragEventArgs(new DataObject(list), 1, at.X, at.Y, DragDropEffects.All, DragDropEffects.None);
+                R.Call(f, "_CabinetTreeView_DragOver", h.Tree, drag);
+                R.Call(f, "_CabinetTreeView_DragDrop", h.Tree, drag);
+                Assert.Equal(new[] { folder }, h.Cabinet.Children);
+                Assert.Same(list, folder.Children.Last());
+                Assert.Same(folder.Node, list.Node.Parent);
+
                 R.Click(f, "_DeleteCabinetToolStripMenuItem");
                 Assert.Equal(new[] { folder }, h.Cabinet.Children);
                 Assert.Equal(new[] { folder.Node }, h.Cabinet.Node.Nodes.Cast<TreeNode>());
@@ -144,15 +153,43 @@ namespace SmartCabinet.Tests
                     R.Get<TextBox>(p, "_AuthorTextBox").Text = "Yamada";
                     R.WithDialog<ListConfigForm>(l => AddItems(l, "red blue red"), () => R.Call(p, "_TagLinkLabel_LinkClicked", null, null));
                     R.WithDialog<ListConfigForm>(l => AddItems(l, "xml"), () => R.Call(p, "_KeywordLinkLabel_LinkClicked", null, null));
+                    R.WithDialog<ListConfigForm>(l => RemoveItem(l, "blue"), () => R.Call(p, "_TagLinkLabel_LinkClicked", null, null));
+                    R.Get<Button>(p, "_DisplayColorButton").BackColor = Color.Yellow;
                     R.Get<Button>(p, "_OKButton").PerformClick();
                 }, () => R.Call(f, "EditProperty", 0));
 
                 Assert.Equal(new[] { "Renamed" }, h.Column("_DisplayNameColumn"));
                 Assert.Equal(new[] { "Yamada" }, h.Column("_AuthorColumn"));
-                Assert.Equal(new[] { "red, blue" }, h.Column("_TagColumn"));
+                Assert.Equal(new[] { "red" }, h.Column("_TagColumn"));
                 Assert.Equal(new[] { "xml" }, h.Column("_KeywordColumn"));
-                Assert.Equal(new[] { "red", "blue" }, a.Tag);
+                Assert.Equal(new[] { "red" }, a.Tag);
+
+                // The row keeps its colour when the library is shown again and sorted.
+                R.Get<Button>(f, "_LibraryButton").PerformClick();
+                h.Grid.Sort(R.Get<DataGridViewColumn>(f, "_AuthorColumn"), System.ComponentModel.ListSortDirection.Ascending);
+                h.Grid.ClearSelection();
+                var cell = h.Grid.GetCellDisplayRectangle(R.Get<DataGridViewColumn>(f, "_DisplayNameColumn").Index, 0, false);
+                using (var shot = new Bitmap(h.Grid.Width, h.Grid.Height))
+                {
+                    h.Grid.DrawToBitmap(shot, new Rectangle(Point.Empty, shot.Size));
+                    Assert.Equal(Color.Yellow.ToArgb(), shot.GetPixel(cell.Right - 3, cell.Y + cell.Height / 2).ToArgb());
+                }
             }
+        }
+
+        /// <summary>Clicks the 削除 link of an entry, sweeping the pointer over it until it lands on the link.</summary>
+        static void RemoveItem(ListConfigForm form, string item)
+        {
+            var table = R.Get<TableLayoutPanel>(form, "_ListTableLayoutPanel");
+            var label = table.Controls.OfType<Label>().First(x => !(x is LinkLabel) && x.Text == item);
+            var link = table.GetControlFromPosition(1, table.GetRow(label));
+            for (int i = 0; i < link.Width * link.Height && table.Contains(link); i += 3)
+            {
+                var at = new MouseEventArgs(MouseButtons.Left, 1, i % link.Width, i / link.Width, 0);
+                R.Call(link, "OnMouseDown", at);
+                R.Call(link, "OnMouseUp", at);
+            }
+            R.Get<Button>(form, "_OKButton").PerformClick();
         }
 
         static void AddItems(ListConfigForm form, string text)
@@ -171,21 +208,38 @@ namespace SmartCabinet.Tests
                 var a = h.Add("a.txt");
                 var gone = h.Add("gone.txt");
                 File.Delete(gone.Path);
-                string log = Path.Combine(h.Temp, "opened.log");
-                string program = h.NewFile("viewer.sh");
-                File.WriteAllText(program, "#!/bin/sh\necho \"$1\" > '" + log + "'\n");
-                Process.Start("chmod", "+x " + program).WaitForExit();
-                R.Get<List<RunFileLinq>>(h.Config, "Programs").Add(new RunFileLinq(".txt", program));
+                var notes = h.Add("notes.md");
+                R.Get<List<RunFileLinq>>(h.Config, "Programs").Add(new RunFileLinq(".txt", Logger(h, "viewer.sh")));
+                Assert.Equal(a.Path, Opened(h, "viewer.sh", () => R.Call(f, "OpenFile", a)));
 
-                R.Call(f, "OpenFile", a);
-                for (int i = 0; i < 100 && !(File.Exists(log) && new FileInfo(log).Length > 0); i++) Thread.Sleep(100);
-                Assert.Equal(a.Path, File.ReadAllText(log).Trim());
+                // A file with no program goes to the desktop's opener, found on PATH.
+                string path = Environment.GetEnvironmentVariable("PATH");
+                Environment.SetEnvironmentVariable("PATH", Path.GetDirectoryName(Logger(h, "bin/xdg-open")) + ":" + path);
+                try { Assert.Equal(notes.Path, Opened(h, "bin/xdg-open", () => R.Call(f, "OpenFile", notes))); }
+                finally { Environment.SetEnvironmentVariable("PATH", path); }
 
                 R.Click(f, "_UndefinedToolStripMenuItem");
                 var found = (FileList)h.Search.Children.Last();
                 Assert.Equal(new[] { gone }, found);
                 Assert.Same(found.Node, h.Tree.SelectedNode);
             }
+        }
+
+        /// <summary>Writes a program that writes down its argument in name + ".log".</summary>
+        static string Logger(Host h, string name)
+        {
+            string program = h.NewFile(name);
+            File.WriteAllText(program, "#!/bin/sh\necho \"$1\" > '" + program + ".log'\n");
+            Process.Start("chmod", "+x " + program).WaitForExit();
+            return program;
+        }
+
+        static string Opened(Host h, string name, System.Action open)
+        {
+            string log = Path.Combine(h.Temp, name + ".log");
+            open();
+            for (int i = 0; i < 100 && !(File.Exists(log) && new FileInfo(log).Length > 0); i++) Thread.Sleep(100);
+            return File.ReadAllText(log).Trim();
         }
 
         [Fact]
