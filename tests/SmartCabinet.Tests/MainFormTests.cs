@@ -209,13 +209,15 @@ namespace SmartCabinet.Tests
                 var gone = h.Add("gone.txt");
                 File.Delete(gone.Path);
                 var notes = h.Add("notes.md");
-                R.Get<List<RunFileLinq>>(h.Config, "Programs").Add(new RunFileLinq(".txt", Logger(h, "viewer.sh")));
-                Assert.Equal(a.Path, Opened(h, "viewer.sh", () => R.Call(f, "OpenFile", a)));
+                string viewer = Logger(h, "viewer.sh");
+                R.Get<List<RunFileLinq>>(h.Config, "Programs").Add(new RunFileLinq(".txt", viewer));
+                Assert.Equal(a.Path, Opened(viewer, () => R.Call(f, "OpenFile", a)));
 
                 // A file with no program goes to the desktop's opener, found on PATH.
                 string path = Environment.GetEnvironmentVariable("PATH");
-                Environment.SetEnvironmentVariable("PATH", Path.GetDirectoryName(Logger(h, "bin/xdg-open")) + ":" + path);
-                try { Assert.Equal(notes.Path, Opened(h, "bin/xdg-open", () => R.Call(f, "OpenFile", notes))); }
+                string opener = Logger(h, "bin/xdg-open");
+                Environment.SetEnvironmentVariable("PATH", Path.GetDirectoryName(opener) + ":" + path);
+                try { Assert.Equal(notes.Path, Opened(opener, () => R.Call(f, "OpenFile", notes))); }
                 finally { Environment.SetEnvironmentVariable("PATH", path); }
 
                 R.Click(f, "_UndefinedToolStripMenuItem");
@@ -225,7 +227,7 @@ namespace SmartCabinet.Tests
             }
         }
 
-        /// <summary>Writes a program that writes down its argument in name + ".log".</summary>
+        /// <summary>Writes a program that writes down its argument in its own path + ".log".</summary>
         static string Logger(Host h, string name)
         {
             string program = h.NewFile(name);
@@ -234,9 +236,9 @@ namespace SmartCabinet.Tests
             return program;
         }
 
-        static string Opened(Host h, string name, System.Action open)
+        static string Opened(string program, System.Action open)
         {
-            string log = Path.Combine(h.Temp, name + ".log");
+            string log = program + ".log";
             open();
             for (int i = 0; i < 100 && !(File.Exists(log) && new FileInfo(log).Length > 0); i++) Thread.Sleep(100);
             return File.ReadAllText(log).Trim();
