@@ -54,8 +54,10 @@ namespace SmartCabinet
 			link.LinkData = s;
 
 			// RowCount starts at 1, so after the increment the new entry goes in row RowCount - 2;
-			// the last row always stays empty.
+			// the last row always stays empty. The new row gets an AutoSize style of its own, so each
+			// entry stays one line high and the empty last row, the last styled one, takes the spare height.
 			_ListTableLayoutPanel.RowCount++;
+			_ListTableLayoutPanel.RowStyles.Add(new RowStyle());
 			_ListTableLayoutPanel.Controls.Add(label, 0, _ListTableLayoutPanel.RowCount - 2);
 			_ListTableLayoutPanel.Controls.Add(linkLabel, 1, _ListTableLayoutPanel.RowCount - 2);
 		}

@@ -153,16 +153,16 @@ namespace SmartCabinet.Tests
                     R.Get<TextBox>(p, "_AuthorTextBox").Text = "Yamada";
                     R.WithDialog<ListConfigForm>(l => AddItems(l, "red blue red"), () => R.Call(p, "_TagLinkLabel_LinkClicked", null, null));
                     R.WithDialog<ListConfigForm>(l => AddItems(l, "xml"), () => R.Call(p, "_KeywordLinkLabel_LinkClicked", null, null));
-                    R.WithDialog<ListConfigForm>(l => RemoveItem(l, "blue"), () => R.Call(p, "_TagLinkLabel_LinkClicked", null, null));
+                    R.WithDialog<ListConfigForm>(l => RemoveItem(l, "red"), () => R.Call(p, "_TagLinkLabel_LinkClicked", null, null));
                     R.Get<Button>(p, "_DisplayColorButton").BackColor = Color.Yellow;
                     R.Get<Button>(p, "_OKButton").PerformClick();
                 }, () => R.Call(f, "EditProperty", 0));
 
                 Assert.Equal(new[] { "Renamed" }, h.Column("_DisplayNameColumn"));
                 Assert.Equal(new[] { "Yamada" }, h.Column("_AuthorColumn"));
-                Assert.Equal(new[] { "red" }, h.Column("_TagColumn"));
+                Assert.Equal(new[] { "blue" }, h.Column("_TagColumn"));
                 Assert.Equal(new[] { "xml" }, h.Column("_KeywordColumn"));
-                Assert.Equal(new[] { "red" }, a.Tag);
+                Assert.Equal(new[] { "blue" }, a.Tag);
 
                 // The row keeps its colour when the library is shown again and sorted.
                 R.Get<Button>(f, "_LibraryButton").PerformClick();
@@ -177,18 +177,15 @@ namespace SmartCabinet.Tests
             }
         }
 
-        /// <summary>Clicks the 削除 link of an entry, sweeping the pointer over it until it lands on the link.</summary>
+        /// <summary>Clicks the centre of an entry's 削除 link, where a user clicks.</summary>
         static void RemoveItem(ListConfigForm form, string item)
         {
             var table = R.Get<TableLayoutPanel>(form, "_ListTableLayoutPanel");
             var label = table.Controls.OfType<Label>().First(x => !(x is LinkLabel) && x.Text == item);
             var link = table.GetControlFromPosition(1, table.GetRow(label));
-            for (int i = 0; i < link.Width * link.Height && table.Contains(link); i += 3)
-            {
-                var at = new MouseEventArgs(MouseButtons.Left, 1, i % link.Width, i / link.Width, 0);
-                R.Call(link, "OnMouseDown", at);
-                R.Call(link, "OnMouseUp", at);
-            }
+            var at = new MouseEventArgs(MouseButtons.Left, 1, link.Width / 2, link.Height / 2, 0);
+            R.Call(link, "OnMouseDown", at);
+            R.Call(link, "OnMouseUp", at);
             R.Get<Button>(form, "_OKButton").PerformClick();
         }
 
