@@ -300,9 +300,9 @@ namespace SmartCabinet
 
 		protected virtual string CalculateAccessKey(string s)
 		{
-			// String.GetHashCode is not guaranteed stable across runtimes or 64/32-bit processes,
-			// so keys saved on one may not match paths hashed on another.
-			return Convert.ToString(s.GetHashCode(), 16);
+			// The path itself is the key: two paths never share one, and the key of a saved path
+			// is the same on every runtime.
+			return s;
 		}
 	}
 }

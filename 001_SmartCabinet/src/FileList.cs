@@ -212,9 +212,9 @@ namespace SmartCabinet
 		{
 			if (!Contains(file))
 			{
-				// Unlike AddFile, this does not subscribe to Disposed, so inserted files are not
-				// removed automatically when disposed.
+				// As in AddFile, a file disposed from the library drops out of the list.
 				_files.Insert(index, file);
+				file.Disposed += new VoidEventHandler(data_Disposed);
 			}
 		}
 		// 移動

@@ -306,9 +306,8 @@ namespace SmartCabinet
             // リスト型
             if (file.Tag.Count != 0)
             {
-                // The list is taken by reference, so afterwards both objects share one list and a
-                // tag added to either shows in both.
-                _tag = file.Tag;
+                // The list is copied, so a later tag change on either object stays its own.
+                _tag = new List<string>(file.Tag);
             }
 
             // 数値型
@@ -371,20 +370,18 @@ namespace SmartCabinet
             // リスト型
             if (file.Keyword.Count != 0)
             {
-                // Shared by reference, as with the tag list.
-                _keyword = file.Keyword;
+                // Copied, as with the tag list.
+                _keyword = new List<string>(file.Keyword);
             }
 
             // 文字列型
-            if (file._user1 != null)
+            if (file._user1 != "")
             {
-                // Unlike the other strings these are checked against null, not "", so an empty
-                // user field does overwrite a filled one.
                 _user1 = file._user1;
             }
 
             // 文字列型
-            if (file._user2 != null)
+            if (file._user2 != "")
             {
                 _user2 = file._user2;
             }

@@ -27,14 +27,17 @@ namespace SmartCabinet
 		const uint SHGFI_SMALLICON = 0x000000001;     // 小さいアイコンを取得する
 
 		/// <summary>
-		/// Cache keyed by the system image list index, so files sharing an icon share one Icon
-		/// object and each handle is wrapped only once.
+		/// Cache keyed by the system image list index and the size asked for, so files sharing an
+		/// icon share one Icon object of each size and each handle is wrapped only once.
 		/// </summary>
-		static Dictionary<IntPtr, Icon> _icons = new Dictionary<IntPtr, Icon>();
+		static Dictionary<Tuple<IntPtr, uint>, Icon> _icons = new Dictionary<Tuple<IntPtr, uint>, Icon>();
 
 		[DllImport("shell32.dll")]
 		private static extern IntPtr SHGetFileInfo(string pszPath, uint dwFileAttributes,
 			ref SHFILEINFO psfi, uint cbSizeFileInfo, uint uFlags);
+
+		[DllImport("user32.dll")]
+		private static extern bool DestroyIcon(IntPtr hIcon);
 
 		private struct SHFILEINFO
 		{
@@ -73,12 +76,15 @@ namespace SmartCabinet
 			//アイコンの取得に成功したらアイコンを返す
 			if (iOpRet != IntPtr.Zero)
 			{
+				Tuple<IntPtr, uint> key = Tuple.Create(shinfo.iIcon, flag);
 				try
 				{
-					// The first handle seen for an index wins; later handles for the same index
-					// are not wrapped.
-					if (!_icons.ContainsKey(shinfo.iIcon))
-						_icons.Add(shinfo.iIcon, System.Drawing.Icon.FromHandle(shinfo.hIcon));
+					// The first handle seen for an index and size wins; later handles for them
+					// are not wrapped, and are destroyed.
+					if (!_icons.ContainsKey(key))
+						_icons.Add(key, System.Drawing.Icon.FromHandle(shinfo.hIcon));
+					else
+						DestroyIcon(shinfo.hIcon);
 				}
 				catch (ArgumentException)
 				{
@@ -87,7 +93,7 @@ namespace SmartCabinet
 					return null;
 				}
 				
-				return _icons[shinfo.iIcon];
+				return _icons[key];
 			}
 			return null;
 		}

@@ -71,6 +71,9 @@ namespace SmartCabinet
 		}
 		void RefleshList()
 		{
+			// The old entries' labels and links are disposed, then the table is rebuilt.
+			while (_ListTableLayoutPanel.Controls.Count > 0)
+				_ListTableLayoutPanel.Controls[0].Dispose();
 			_ListTableLayoutPanel.Controls.Clear();
 			// Reset to the single empty row that AddList expects before re-adding every entry.
 			_ListTableLayoutPanel.RowCount = 1;

@@ -204,13 +204,13 @@ namespace SmartCabinet
         /// <summary>
         /// A file already shown in the grid is not added again, so a cabinet that yields the same
         /// file twice shows it once. The check compares by reference against the FileObject in the
-        /// Source column.
+        /// table's Source column, which holds the rows even while the grid is unbound.
         /// </summary>
         private void AddDisplay(string key)
         {
-            foreach(DataGridViewRow row in _FileDataGridView.Rows)
+            foreach(System.Data.DataRow row in _table.Rows)
             {
-                if (row.Cells[_SourceColumn.Index].Value == _library[key])
+                if (row["Source"] == _library[key])
                     return;
             }
             _table.Rows.Add(CreateTableParams(_library[key]));
@@ -375,6 +375,7 @@ namespace SmartCabinet
                     row.Row["Index"] = i;
                     UpdataRowColor(index);
                 }
+                form.Dispose();
             }
         }
 
@@ -793,8 +794,8 @@ namespace SmartCabinet
 
             // Auto-scroll while dragging. Within ScrollSensitivity pixels of an edge the grid
             // scrolls: horizontally by however far the pointer is inside that band, vertically by
-            // one row. Example: with a sensitivity of 20 and the pointer at x = 5, the view moves
-            // 15 pixels to the left.
+            // one row while there is a row to scroll to. Example: with a sensitivity of 20 and the
+            // pointer at x = 5, the view moves 15 pixels to the left.
             System.Drawing.Point p = _FileDataGridView.PointToClient(new System.Drawing.Point(e.X, e.Y));
             if (p.X < _config.ScrollSensitivity)
             {
@@ -810,7 +811,7 @@ namespace SmartCabinet
             }
             else if (p.X > _FileDataGridView.Width - _config.ScrollSensitivity)
             {
-                _FileDataGridView.HorizontalScrollingOffset += _config.ScrollSensitivity - (p.X - _FileDataGridView.Width);
+                _FileDataGridView.HorizontalScrollingOffset += _config.ScrollSensitivity - (_FileDataGridView.Width - p.X);
             }
 
             if (p.Y < _config.ScrollSensitivity)
@@ -820,7 +821,8 @@ namespace SmartCabinet
             }
             else if (p.Y > _FileDataGridView.Height - _config.ScrollSensitivity)
             {
-                _FileDataGridView.FirstDisplayedScrollingRowIndex++;
+                if (_FileDataGridView.FirstDisplayedScrollingRowIndex < _FileDataGridView.RowCount - 1)
+                    _FileDataGridView.FirstDisplayedScrollingRowIndex++;
             }
         }
 
@@ -934,9 +936,9 @@ namespace SmartCabinet
                             files.Add((FileObject)row.Cells[_SourceColumn.Name].Value);
                         }
                         // Reordering by drag (Move) is offered only while the grid is sorted by
-                        // the Index column. Under any other sort, the row positions on screen do
-                        // not match the list order used by MoveFile.
-                        if (_current.SortedColumnName==_IndexColumn.Name)
+                        // the Index column, ascending. Under any other sort, the row positions on
+                        // screen do not match the list order used by MoveFile.
+                        if (_current.SortedColumnName==_IndexColumn.Name && _current.SortDirection==System.ComponentModel.ListSortDirection.Ascending)
                         {
                             DoDragDrop(files.ToArray(), DragDropEffects.Move|DragDropEffects.Copy);
                         }
@@ -1394,8 +1396,14 @@ namespace SmartCabinet
                 _CabinetTreeView.SelectedNode.BackColor = Const.SELECTED;
         }
 
+        /// <summary>
+        /// Enter opens or closes the selected folder, as Enter acts on the rows in the grid; other
+        /// keys keep the tree's own navigation.
+        /// </summary>
         private void _CabinetTreeView_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode != Keys.Enter || _CabinetTreeView.SelectedNode == null)
+                return;
             ITreeFileCabinet cabinet = (ITreeFileCabinet)_CabinetTreeView.SelectedNode.Tag;
             switch(cabinet.DisplayType)
             {

@@ -299,6 +299,7 @@ namespace SmartCabinet
 			{
 				_ProgramDataGridView.Rows.Add(new Object[] { "", dlg.FileName });
 			}
+			dlg.Dispose();
 		}
 
 		private void _DeleteButton_Click(object sender, EventArgs e)

@@ -55,8 +55,10 @@ namespace SmartCabinet
 
         private void SetTag(List<string> tags)
         {
-            // Clearing also removes the edit link, so it is added back after the tags and always
-            // sits last.
+            // The old tag labels are disposed first. Clearing then removes the edit link too, so it
+            // is added back after the tags and always sits last.
+            while (_TagFlowLayoutPanel.Controls.Count > 1)
+                _TagFlowLayoutPanel.Controls[0].Dispose();
             _TagFlowLayoutPanel.Controls.Clear();
             Label lbl;
             foreach (string item in tags)
@@ -84,8 +86,10 @@ namespace SmartCabinet
         }
         private void SetKeyword(List<string> keywords)
         {
-            // Same layout as the tags: keyword labels first, then the edit link re-added at the
-            // end.
+            // Same layout as the tags: the old keyword labels disposed, keyword labels first, then
+            // the edit link re-added at the end.
+            while (_KeywordFlowLayoutPanel.Controls.Count > 1)
+                _KeywordFlowLayoutPanel.Controls[0].Dispose();
             _KeywordFlowLayoutPanel.Controls.Clear();
             Label lbl;
             foreach (string item in keywords)
@@ -173,11 +177,11 @@ namespace SmartCabinet
             ColorDialog dlg = new ColorDialog();
             if (dlg.ShowDialog() == DialogResult.OK)
             {
-                // The object takes the colour as soon as the picker closes with OK, before the
-                // dialog itself is confirmed.
-                _file.DisplayColor = dlg.Color;
+                // Only the button takes the colour; the object gets it from the button when the
+                // dialog is confirmed, so Cancel leaves it unchanged.
                 this._DisplayColorButton.BackColor = dlg.Color;
             }
+            dlg.Dispose();
         }
 
 
@@ -194,6 +198,7 @@ namespace SmartCabinet
             {
                 SetTag(frm.List);
             }
+            frm.Dispose();
         }
         private void _KeywordLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
@@ -208,6 +213,7 @@ namespace SmartCabinet
             {
                 SetKeyword(frm.List);
             }
+            frm.Dispose();
         }
     }
 }

@@ -55,7 +55,7 @@ namespace XMLManagers
 
         public void DeserializeData(XMLManager manager, System.Xml.XmlNode node)
         {
-            _s = manager.LoadData<string>("s", "");
+            _s = manager.LoadData<string>(node["s"], "");
         }
 
         #endregion

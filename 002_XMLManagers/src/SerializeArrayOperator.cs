@@ -78,7 +78,9 @@ namespace XMLManagers
             for (int i = 0; i < array.Length; i++)
             {
                 // Each element becomes a child element named after its runtime type, e.g. int[]
-                // {1, 2} becomes two <Int32> children.
+                // {1, 2} becomes two <Int32> children. A null element has no type and, as
+                // SaveData does for null, is not written.
+                if (array.GetValue(i) == null) continue;
                 manager.SaveData(array.GetValue(i), array.GetValue(i).GetType().Name, node);
             }
         }

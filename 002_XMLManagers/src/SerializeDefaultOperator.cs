@@ -144,6 +144,8 @@ namespace XMLManagers
         {
           case MemberTypes.Field:
             FieldInfo field = (FieldInfo)members[i];
+            // A constant is written with the static data but cannot be set, so it is not read back.
+            if ( field.IsLiteral ) break;
             // node[name] yields the first child element of that name, or null when it is absent;
             // the current value is passed as the default so the loader can fill an existing
             // instance.

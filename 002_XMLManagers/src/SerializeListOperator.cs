@@ -82,7 +82,9 @@ namespace XMLManagers
             for (int i = 0; i < array.Count; i++)
             {
                 // Each item is named after its runtime type, e.g. List<int> {1, 2, 3, 4} becomes
-                // four <Int32> children.
+                // four <Int32> children. A null item has no type and, as SaveData does for null,
+                // is not written.
+                if (array[i] == null) continue;
                 manager.SaveData(array[i], array[i].GetType().Name, node);
             }
         }

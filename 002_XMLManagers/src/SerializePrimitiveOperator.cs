@@ -80,8 +80,11 @@ namespace XMLManagers
     /// <param name="node">シリアライズ結果を格納するノード。</param>
     public void SerializeData( XMLManager manager, object data, XmlNode node )
     {
-      // data must be non-null; the text form follows the current culture, as does Convert on load.
-      node.InnerText = data.ToString();
+      // data must be non-null; the text form follows the current culture, as does the parsing on
+      // load. A date keeps its fractions of a second and its kind, and a floating-point number all
+      // its digits, in their round-trip forms.
+      node.InnerText = data is DateTime ? ( (DateTime)data ).ToString( "o" )
+        : data is double || data is float ? ( (IFormattable)data ).ToString( "R", null ) : data.ToString();
     }
 
     /// <summary>オブジェクトデータをデシリアライズします。</summary>
@@ -100,7 +103,7 @@ namespace XMLManagers
         case TypeCode.Char:
           return Convert.ToChar( node.InnerText );
         case TypeCode.DateTime:
-          return Convert.ToDateTime( node.InnerText );
+          return DateTime.Parse( node.InnerText, null, System.Globalization.DateTimeStyles.RoundtripKind );
         case TypeCode.DBNull:
           return Convert.DBNull;
         case TypeCode.Decimal:

@@ -148,7 +148,8 @@ namespace XMLManagers
                 }
                 return null;
             }
-            set { MoveGroup(value); }
+            // The root reports its element's name, which stands for the root when set back.
+            set { MoveGroup(value == _doc.DocumentElement.Name ? "" : value); }
         }
 
         /// <summary>
@@ -461,6 +462,7 @@ namespace XMLManagers
             viewForm.Text = _node.Name;
             viewForm.NodeEditable = editable;
             viewForm.ShowDialog();
+            viewForm.Dispose();
             // Saves after the dialog closes so that edits are persisted to FilePath.
             Export();
         }
@@ -535,6 +537,11 @@ namespace XMLManagers
                     _doc.DocumentElement.AppendChild(chNode);
                 }
                 _doc.DocumentElement.RemoveChild(node);
+            }
+            // Removing the current group makes the root current, so later data reaches the document.
+            if (node == _node)
+            {
+                _node = _doc.DocumentElement;
             }
             return true;
         }

@@ -178,8 +178,9 @@ namespace XMLManagers
         private void _XMLTreeView_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
         {
             // This writes into the live document. The change reaches disk only when the owner
-            // saves, as ShowData does after the dialog closes.
-            if (e.Node.Tag != null)
+            // saves, as ShowData does after the dialog closes. A cancelled or unchanged edit has
+            // no label and leaves the text as it is.
+            if (e.Node.Tag != null && e.Label != null)
             {
                 XmlNode node = (XmlNode)e.Node.Tag;
                 node.InnerText = e.Label;

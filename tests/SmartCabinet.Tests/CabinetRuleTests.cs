@@ -45,7 +45,7 @@ namespace SmartCabinet.Tests
         [Fact]
         public void DifferenceUpdateCopiesOnlyValuesThatAreSet()
         {
-            var target = new FileObject { DisplayName = "keep", Comment = "old", Importance = 3 };
+            var target = new FileObject { DisplayName = "keep", Comment = "old", Importance = 3, UserDef1 = "mine" };
             target.Tag.Add("t");
             var source = new FileObject { Author = "Sato", Importance = 0 };
             source.Keyword.Add("k");
@@ -56,6 +56,9 @@ namespace SmartCabinet.Tests
             Assert.Equal(3, target.Importance);
             Assert.Equal(new[] { "t" }, target.Tag);
             Assert.Equal("Sato", target.Author);
+            Assert.Equal(new[] { "k" }, target.Keyword);
+            Assert.Equal("mine", target.UserDef1);
+            source.Keyword.Add("later");
             Assert.Equal(new[] { "k" }, target.Keyword);
         }
 
@@ -73,6 +76,8 @@ namespace SmartCabinet.Tests
             Assert.Equal(new[] { a, c }, list);
             a.Dispose();
             Assert.Equal(new[] { c }, list);
+            c.Dispose();
+            Assert.Empty(list);
         }
 
         [Fact]

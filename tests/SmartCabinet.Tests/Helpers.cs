@@ -40,7 +40,8 @@ namespace SmartCabinet.Tests
 
         /// <summary>
         /// Calls show, which opens a modal form of type T, and runs act on that form from inside its
-        /// modal loop. What act throws closes the form and is thrown again here.
+        /// modal loop; of several shown forms of that type, the newest. What act throws closes the
+        /// form and is thrown again here.
         /// </summary>
         public static void WithDialog<T>(Action<T> act, System.Action show) where T : Form
         {
@@ -48,7 +49,7 @@ namespace SmartCabinet.Tests
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                var form = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
                 if (form == null) return;
                 timer.Stop();
                 try { act(form); }

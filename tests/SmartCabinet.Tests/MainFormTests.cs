@@ -67,6 +67,14 @@ namespace SmartCabinet.Tests
                 Assert.True(empty.CancelEdit);
                 Assert.Equal("論文", list.DisplayName);
 
+                // Enter opens or closes a folder; an arrow key leaves that to the tree.
+                h.Select(folder);
+                bool open = folder.Node.IsExpanded;
+                R.Call(f, "_CabinetTreeView_KeyDown", h.Tree, new KeyEventArgs(Keys.Down));
+                Assert.Equal(open, folder.Node.IsExpanded);
+                R.Call(f, "_CabinetTreeView_KeyDown", h.Tree, new KeyEventArgs(Keys.Enter));
+                Assert.NotEqual(open, folder.Node.IsExpanded);
+
                 h.Select(list);
                 R.Click(f, "_UpCabinetToolStripMenuItem");
                 Assert.Equal(new[] { list, folder }, h.Cabinet.Children);
@@ -140,6 +148,48 @@ namespace SmartCabinet.Tests
         }
 
         [Fact]
+        public void RowsDraggedInAListMoveThereAndTheGridScrollsWithinItsEdges()
+        {
+            using (var h = new Host().WithConfig())
+            {
+                var f = h.Open();
+                var files = new[] { "a", "b", "c", "d", "e" }.Select(x => h.Add(x + ".txt")).ToArray();
+                var list = h.NewList(h.Cabinet, "L", files);
+                h.Select(list);
+                int source = R.Get<DataGridViewColumn>(f, "_SourceColumn").Index;
+                Func<Point, FileObject[], DragEventArgs> over = (p, moved) =>
+                {
+                    var at = h.Grid.PointToScreen(p);
+                    var e = new DragEventArgs(new DataObject(moved), 1, at.X, at.Y, DragDropEffects.All, DragDropEffects.None);
+                    R.Call(f, "_FileDataGridView_DragOver", h.Grid, e);
+                    return e;
+                };
+                System.Action<int, int[]> drop = (target, rows) =>
+                {
+                    var cell = h.Grid.GetCellDisplayRectangle(R.Get<DataGridViewColumn>(f, "_DisplayNameColumn").Index, target, false);
+                    var e = over(new Point(cell.X + 4, cell.Y + 4), rows.Select(r => (FileObject)h.Grid[source, r].Value).ToArray());
+                    R.Call(f, "_FileDataGridView_DragDrop", h.Grid, e);
+                };
+                drop(3, new[] { 1, 0 });
+                Assert.Equal(new[] { "c", "d", "a", "b", "e" }, list.Select(x => x.DisplayName));
+                drop(0, new[] { 3, 4 });
+                Assert.Equal(new[] { "b", "e", "c", "d", "a" }, list.Select(x => x.DisplayName));
+                Assert.Equal(list.Select(x => x.DisplayName), h.Column("_DisplayNameColumn"));
+
+                // Near the right edge the grid scrolls by how far the pointer is inside the band.
+                foreach (DataGridViewColumn column in h.Grid.Columns) column.Width = 300;
+                int band = R.Get<int>(h.Config, "ScrollSensitivity");
+                over(new Point(h.Grid.Width - 2, h.Grid.Height / 2), files);
+                Assert.Equal(band - 2, h.Grid.HorizontalScrollingOffset);
+                // Near the bottom of a grid with no row to scroll to, the first row shown stays.
+                h.Select(h.NewList(h.Cabinet, "Empty"));
+                int first = h.Grid.FirstDisplayedScrollingRowIndex;
+                over(new Point(4, h.Grid.Height - 2), files);
+                Assert.Equal(first, h.Grid.FirstDisplayedScrollingRowIndex);
+            }
+        }
+
+        [Fact]
         public void PropertiesEditedInPropertyFormShowInTheRow()
         {
             using (var h = new Host().WithConfig())
@@ -174,6 +224,20 @@ namespace SmartCabinet.Tests
                     h.Grid.DrawToBitmap(shot, new Rectangle(Point.Empty, shot.Size));
                     Assert.Equal(Color.Yellow.ToArgb(), shot.GetPixel(cell.Right - 3, cell.Y + cell.Height / 2).ToArgb());
                 }
+
+                // A colour picked and then cancelled with the dialog leaves the file's colour.
+                R.WithDialog<PropertyForm>(p =>
+                {
+                    R.WithDialog<Form>(d =>
+                    {
+                        var picker = R.Get<ColorDialog>(d, "owner");
+                        picker.Color = Color.Red;
+                        R.Get<Button>(picker, "okButton").PerformClick();
+                    }, () => R.Get<Button>(p, "_DisplayColorButton").PerformClick());
+                    Assert.Equal(Color.Red.ToArgb(), R.Get<Button>(p, "_DisplayColorButton").BackColor.ToArgb());
+                    R.Get<Button>(p, "_CancelButton").PerformClick();
+                }, () => R.Call(f, "EditProperty", 0));
+                Assert.Equal(Color.Yellow.ToArgb(), a.DisplayColor.ToArgb());
             }
         }
 

@@ -47,6 +47,7 @@ namespace SmartCabinet.Tests
 
     public class Counter
     {
+        public const int Limit = 10;
         public static int Count;
     }
 
@@ -82,6 +83,11 @@ namespace SmartCabinet.Tests
             xml.SaveData(new OptIn { Kept = 1, Dropped = 2 }, "o");
             Counter.Count = 7;
             xml.SaveStaticData<Counter>("static");
+            var when = new DateTime(2026, 12, 13, 9, 30, 15, 250, DateTimeKind.Utc);
+            xml.SaveData(when, "when");
+            xml.SaveData(0.1 + 0.2, "sum");
+            xml.SaveData(new List<string> { "p", null, "q" }, "list");
+            xml.SaveData(new[] { "r", null }, "array");
             xml.Export();
             Counter.Count = 0;
 
@@ -100,6 +106,11 @@ namespace SmartCabinet.Tests
             Assert.True(back.LoadStaticData<Counter>("static"));
             Assert.Equal(7, Counter.Count);
             Assert.Equal("missing", back.LoadData("nothing", "missing"));
+            var date = back.LoadData("when", DateTime.MinValue);
+            Assert.Equal(new object[] { when, DateTimeKind.Utc, 0.1 + 0.2 }, new object[] { date, date.Kind, back.LoadData("sum", 0.0) });
+            // A null entry is left out, as a null value is.
+            Assert.Equal(new[] { "p", "q" }, back.LoadData("list", new List<string>()));
+            Assert.Equal(new[] { "r" }, back.LoadData("array", new string[0]));
         }
 
         [Fact]
@@ -109,7 +120,8 @@ namespace SmartCabinet.Tests
             Assert.True(xml.CreateGroup("a"));
             Assert.False(xml.CreateGroup("a"));
             Assert.True(xml.ExistGroup("a"));
-            Assert.Equal("XMLManager", xml.CurrentGroupName);
+            string root = xml.CurrentGroupName;
+            Assert.Equal("XMLManager", root);
             Assert.False(xml.MoveGroup("b", false));
             Assert.False(xml.ExistGroup("b"));
             Assert.True(xml.MoveGroup("b"));
@@ -130,6 +142,16 @@ namespace SmartCabinet.Tests
             Assert.True(xml.RemoveGrope("b", true));
             Assert.False(xml.RemoveGrope("b", true));
             Assert.Equal(new[] { "z" }, xml.GetNames());
+
+            // The root's name set back returns to the root, and removing the current group does too.
+            xml.MoveGroup("c");
+            xml.CurrentGroupName = root;
+            Assert.Same(xml.Document.DocumentElement, xml.CurrentNode);
+            Assert.False(xml.ExistGroup(root));
+            xml.MoveGroup("c");
+            xml.RemoveGrope("c", true);
+            xml.SaveData(6, "w");
+            Assert.Equal("6", xml.Document.DocumentElement["w"].InnerText);
         }
 
         [Fact]
@@ -153,6 +175,10 @@ namespace SmartCabinet.Tests
                 text.BeginEdit();
                 Assert.True(text.IsEditing);
                 tree.Controls.OfType<TextBox>().Single().Text = "bye";
+                text.EndEdit(false);
+                Assert.Equal("bye", doc.DocumentElement["a"].InnerText);
+                // An edit ended with the text unchanged has no label and keeps the text.
+                text.BeginEdit();
                 text.EndEdit(false);
                 Assert.Equal("bye", doc.DocumentElement["a"].InnerText);
             }
