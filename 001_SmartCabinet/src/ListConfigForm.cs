@@ -71,10 +71,10 @@ namespace SmartCabinet
 		}
 		void RefleshList()
 		{
-			// The old entries' labels and links are disposed, then the table is rebuilt.
+			// Disposing each old label and link also takes it out of the table, which leaves the
+			// table empty for the rebuild.
 			while (_ListTableLayoutPanel.Controls.Count > 0)
 				_ListTableLayoutPanel.Controls[0].Dispose();
-			_ListTableLayoutPanel.Controls.Clear();
 			// Reset to the single empty row that AddList expects before re-adding every entry.
 			_ListTableLayoutPanel.RowCount = 1;
 			for(int i = 0 ; i < _list.Count ; i++)
